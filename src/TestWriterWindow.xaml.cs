@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Input;
 
@@ -36,6 +37,15 @@ namespace SellaVia.TestWriter
         private void ClearButton_Click(object sender, RoutedEventArgs e)
         {
             (this.DataContext as ViewModels.BaseViewModel).Clear();
+        }
+
+        /// <summary>
+        /// A closed window is never shown again (the plug-ins build a new one), so its view model
+        /// stops listening to the host's service.
+        /// </summary>
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            (this.DataContext as ViewModels.BaseViewModel).Record_IsChecked = false;
         }
 
         /// <summary>
