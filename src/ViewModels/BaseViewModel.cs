@@ -23,7 +23,7 @@ namespace SellaVia.TestWriter.ViewModels
 
         protected string text = string.Empty;
 
-        #region Public Peroperty
+        #region Public Property
         /// <summary>
         /// データバインディング用プロパティ「追加」
         /// </summary>
